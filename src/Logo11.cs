@@ -7,6 +7,18 @@ using Boo.Lang;
 
 [System.Serializable]
 public partial class Logo11 : MonoBehaviour {
+	public GUITexture BlackFon;
+	public int FonStopped;
+	public int Zapusk;
+	public bool This_Style_1;
+	public bool This_Style_2;
+	public Light Light_Red;
+	public Light Light_Orange;
+	public Light Light_Green;
+	public Light Light_Blue;
+	public Light Light_Blue2;
+	public Light RalraRel;
+	
 	/// <summary>
 	/// FonStopped is a three-state fade flag: 1 fades the black overlay out, -1 fades it in, 0
 	/// leaves it alone. Starting at 1 makes the scene open from black.

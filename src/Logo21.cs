@@ -7,6 +7,25 @@ using Boo.Lang;
 
 [System.Serializable]
 public partial class Logo21 : MonoBehaviour {
+	public GUITexture BlackFon;
+	public GUITexture RalraRel;
+	public GameObject Logotype;
+	public int FonStopped;
+	public int Zapusk;
+	public int OnStyle4;
+	public int TransformStart;
+	public bool For5;
+	public bool This_Style_1;
+	public bool This_Style_2;
+	public bool This_Style_3;
+	public bool This_Style_4;
+	public bool This_Style_5;
+	public bool This_Right_Logo;
+	public Light Light_Red;
+	public Light Light_Blue;
+	public Light Light_Green;
+	public Light Light_Orange;
+	
 	/// <summary>
 	/// OnStyle4 counts the brighten-and-dim cycles that styles 4 and 5 run before the logo step.
 	/// </summary>
