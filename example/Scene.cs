@@ -28,10 +28,10 @@ public static class Scene {
 		return behaviour;
 	}
 	
-	/// <summary>Ticks the named bool field, as the inspector does; false if the script has none.</summary>
+	/// <summary>Ticks the named box, as the inspector does; false if the script has none.</summary>
 	public static bool Tick(MonoBehaviour behaviour, string name) {
 		FieldInfo field = behaviour.GetType().GetField(name);
-		if (field == null || field.FieldType != typeof(bool)) {
+		if (field == null) {
 			return false;
 		}
 		field.SetValue(behaviour, true);
