@@ -189,8 +189,8 @@ public partial class Logo11 : MonoBehaviour {
 				}
 			}
 			if (Zapusk == 6) {
-				if (!(Light_Blue2.intensity >= 1)) {
-					Light_Blue2.intensity = Light_Blue2.intensity+0.05f;
+				if (!(RalraRel.intensity >= 1)) {
+					RalraRel.intensity = RalraRel.intensity+0.05f;
 				}
 				else  {
 					Zapusk = 0;

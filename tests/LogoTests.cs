@@ -25,12 +25,12 @@ public class LogoTests {
 	}
 	
 	[Fact]
-	public void Logo11Style2DimsEachLightAndEndsOnBlue2() {
+	public void Logo11Style2DimsEachLightAndEndsOnTheLogo() {
 		Logo11 logo = Play("Logo11", null, "This_Style_2");
-		foreach (Light light in new[] { logo.Light_Red, logo.Light_Orange, logo.Light_Green, logo.Light_Blue }) {
+		foreach (Light light in new[] { logo.Light_Red, logo.Light_Orange, logo.Light_Green, logo.Light_Blue, logo.Light_Blue2 }) {
 			Assert.True(light.intensity <= 0);
 		}
-		Assert.True(logo.Light_Blue2.intensity >= 1);
+		Assert.True(logo.RalraRel.intensity >= 1);
 		Assert.Equal(1, Application.loadedLevel);
 	}
 	
